@@ -49,7 +49,8 @@ namespace CyteVik.Tests
         }
 
         // Clicks "Export Uplink Data", saves to a new file in the dialog as a user would, and
-        // returns what was written.
+        // returns what was written. Both exports share one test and folder, since Mono's dialog
+        // reopens in the folder it last saved to, which must still exist.
         private string Export(string id)
         {
             string exportPath = Path.Combine(folder, id + ".export.txt");
