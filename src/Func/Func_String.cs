@@ -201,10 +201,10 @@ namespace CyteVik.Func
         {
             //去掉字符串中的空格
             hexString = hexString.Replace(" ", "");
-            //字符串长度不是偶数个，说明最后一个16进制只有一位，另外补空格，使之变成偶数个字节
+            //字符串长度不是偶数个，说明最后一个16进制只有一位，在它前面补0，使之变成偶数个字节
             if (hexString.Length % 2 != 0)
             {
-                hexString += " ";
+                hexString = hexString.Insert(hexString.Length - 1, "0");
             }
             byte[] returnBytes = new byte[hexString.Length / 2];
             for (int i = 0; i < returnBytes.Length; i++)
