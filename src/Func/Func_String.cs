@@ -15,16 +15,16 @@ namespace CyteVik.Func
             // X16 always yields 16 hex digits, so the slice keeps the low len bytes. For example,
             // 4660 with len 2 gives "0000000000001234", which becomes "1234". A len above 8 makes
             // Substring throw.
-            String straa = inVal.ToString("X16");
-            straa = straa.Substring(straa.Length - len * 2, len * 2);
-            String strbb = "";
+            String strHex = inVal.ToString("X16");
+            strHex = strHex.Substring(strHex.Length - len * 2, len * 2);
+            String strResult = "";
             for (int i = 1; i <= len; i++)
             {
                 // Pairs are taken from the end, which reverses the byte order: "1234" becomes
                 // "3412".
-                strbb += straa.Substring(straa.Length - i * 2, 2);
+                strResult += strHex.Substring(strHex.Length - i * 2, 2);
             }
-            return strbb;
+            return strResult;
         }
 
         /// <summary>
@@ -34,15 +34,15 @@ namespace CyteVik.Func
         {
             srcString = srcString.Trim();
             UInt64 inVal = UInt64.Parse(srcString);
-            String straa = inVal.ToString("X16");
+            String strHex = inVal.ToString("X16");
             // Higher bytes are dropped silently. For example, 65536 with len 2 gives "0000".
-            straa = straa.Substring(straa.Length - len * 2, len * 2);
-            String strbb = "";
+            strHex = strHex.Substring(strHex.Length - len * 2, len * 2);
+            String strResult = "";
             for (int i = 0; i < len; i++)
             {
-                strbb += straa.Substring(i * 2, 2);
+                strResult += strHex.Substring(i * 2, 2);
             }
-            return strbb;
+            return strResult;
         }
 
         /// <summary>
@@ -53,9 +53,9 @@ namespace CyteVik.Func
             // Base 2 accepts up to 64 digits, and only the lowest byte is kept: "100000001" gives
             // "01". Empty or non-binary input throws.
             Int64 inVal = Convert.ToInt64(srcString, 2);
-            String straa = inVal.ToString("X2");
-            straa = straa.Substring(straa.Length - 2, 2);
-            return straa;
+            String strHex = inVal.ToString("X2");
+            strHex = strHex.Substring(strHex.Length - 2, 2);
+            return strHex;
         }
 
         /// <summary>
