@@ -219,18 +219,18 @@ namespace CyteVik.Func
         /// <summary>
         /// 有多个byte数组转换为hex字符串
         /// </summary>
-        public static String ByteToHexStr(byte[] hexString, int len)
+        public static String ByteToHexStr(byte[] srcBytes, int len)
         {
             String strHex = "";
 
             // len is clamped to the array length, and a len of zero or less gives an empty string.
-            if ( len > hexString.Length )
+            if ( len > srcBytes.Length )
             {
-                len = hexString.Length;
+                len = srcBytes.Length;
             }
             for (int i = 0; i < len; i++)
             {
-                strHex += hexString[i].ToString("X2");
+                strHex += srcBytes[i].ToString("X2");
             }
 
             return strHex;
